@@ -38,6 +38,7 @@ public class GameManager : MonoBehaviour
     void Start()
     {
         ReklamBaslat();
+        BannerYukle();
         GecisReklamIste();
 
         min2 = 1;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's scene manager: it keeps the build list and loads a scene's objects.
+// Stand-in for Unity's scene manager: it keeps the build list (each scene's name and layout) and loads scenes.
 using System;
 using System.Collections.Generic;
 
@@ -12,7 +12,6 @@ public struct Scene
 
 public static class SceneManager
 {
-    // The build list, filled by example/: each scene's name and the code that lays out its objects.
     public static List<(string name, Action layout)> scenes = new();
     static int active;
 

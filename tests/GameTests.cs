@@ -79,4 +79,12 @@ public class GameTests
         Assert.Equal(scenes[1], scenes[2]);
         Assert.Equal("[scene 0 MainMenu] logo y 0.00 z 0 Best Score : 5", lines[^2]);
     }
+
+    [Fact]
+    public void LevelShowsBannerAndBannerYokEtRemovesIt()
+    {
+        string[] lines = Play("click StartGame\nclick BannerYokEt");
+        Assert.Equal(new[] { "banner ad shown at Bottom", "HandleAdLoaded event received" }, lines[3..5]);
+        Assert.Equal("banner ad removed", lines[^3]);
+    }
 }
