@@ -16,7 +16,6 @@ public static class Program
         for (string line; (line = Console.ReadLine()) != null; Show())
         {
             string arg = line.Substring(line.IndexOf(' ') + 1);
-            GameObject player = GameObject.FindWithTag("Player"), other = GameObject.FindWithTag(arg);
             switch (line.Split(' ')[0])
             {
                 case "tap":
@@ -28,6 +27,7 @@ public static class Program
                         Frame(null);
                     break;
                 case "hit":
+                    GameObject player = GameObject.FindWithTag("Player"), other = GameObject.FindWithTag(arg);
                     if (other != null && player.GetComponent<Collider2D>().enabled)
                         player.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = other, contacts = new[] { new ContactPoint2D { point = other.transform.position } } });
                     break;
