@@ -9,7 +9,7 @@ public static class Program
     {
         SceneManager.scenes.Clear();
         SceneManager.scenes.Add(("MainMenu", Menu));
-        for (int i = 1; i <= 14; i++)
+        for (int i = 1; i <= 13; i++)
             SceneManager.scenes.Add(("Level" + i, Level));
         SceneManager.LoadScene(0);
         Show();

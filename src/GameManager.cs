@@ -127,12 +127,12 @@ public class GameManager : MonoBehaviour
         // The two-second wait matches the lifetime of the pass effect.
         yield return new WaitForSeconds(2);
         // The upper bound is exclusive: with 1 and 14 this picks 1 to 13. A pick equal to the
-        // current scene loads the next index instead.
+        // current scene loads the next index instead, 13 wrapping to 1.
         scene2 = Random.Range(min2, max2);
 
         if (scene2 == SceneManager.GetActiveScene().buildIndex)
         {
-            SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 1);
+            SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex % 13 + 1);
 
         }
         else if (SceneManager.GetActiveScene().buildIndex == 1 & scene2 == 13)

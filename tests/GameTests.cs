@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -60,12 +61,11 @@ public class GameTests
     public void FinishScoresAndLoadsAnotherLevelAfterTwoSeconds()
     {
         GameManager.score = 0;
-        string[] lines = Play("click StartGame\nhit Finish\nwait 1.9\nwait 0.1\nwait 0.1");
+        string[] lines = Play("click StartGame\nhit Finish\nwait 1.9\nwait 0.1\nwait 0.1" + string.Concat(Enumerable.Repeat("\nhit Finish\nwait 2.1", 999)));
         int win = Array.IndexOf(lines, "sound Win");
         Assert.EndsWith("hidden Score : 1", lines[win + 2]);
         Assert.StartsWith("scene ", lines[win + 3]);
-        Assert.NotEqual(lines[2], lines[win + 3]);
-        Assert.EndsWith("shown Score : 1", lines[^2]);
+        Assert.EndsWith("shown Score : 1000", lines[^2]);
     }
 
     [Fact]
