@@ -89,10 +89,9 @@ public class GameManager : MonoBehaviour
             }
 
             float bestscore = PlayerPrefs.GetFloat("HighScore", 0);
-            float currentscore = score;
-            if (currentscore > bestscore)
+            if (score > bestscore)
             {
-                PlayerPrefs.SetFloat("HighScore", currentscore);
+                PlayerPrefs.SetFloat("HighScore", score);
             }
             score = 0;
             scoreText.text = "Score : " + score.ToString();
