@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public class GameManager : MonoBehaviour
 {
     SpriteRenderer rend;
-    PolygonCollider2D rend2;
+    PolygonCollider2D polyCollider;
     Rigidbody2D fizik;
     public float hiz;
     public float dondurmehiz;
@@ -46,7 +46,7 @@ public class GameManager : MonoBehaviour
 
         fizik = GetComponent<Rigidbody2D>();
         rend = gameObject.GetComponent<SpriteRenderer>();
-        rend2 = gameObject.GetComponent<PolygonCollider2D>();
+        polyCollider = gameObject.GetComponent<PolygonCollider2D>();
     }
     private void FixedUpdate()
     {
@@ -103,7 +103,7 @@ public class GameManager : MonoBehaviour
             // Hides the player and its collider; these are toggles, so a second call would undo
             // them.
             rend.enabled = !rend.enabled;
-            rend2.enabled = !rend2.enabled;
+            polyCollider.enabled = !polyCollider.enabled;
 
         }
         if (nesne.gameObject.tag == "Finish")
@@ -115,7 +115,7 @@ public class GameManager : MonoBehaviour
             Destroy(effect, 2f);
             StartCoroutine(yenilevel());
             rend.enabled = !rend.enabled;
-            rend2.enabled = !rend2.enabled;
+            polyCollider.enabled = !polyCollider.enabled;
 
         }
 
